@@ -1,0 +1,36 @@
+using System;
+using System.Globalization;
+
+namespace DateTimeContextMenu
+{
+    public static class Extensions
+    {
+        /// <summary>
+        /// Extension method which is responsible to termiante the editing of C1TimeEditor control
+        /// </summary>
+        /// <param name="timeEditor"></param>
+        public static void FinalizeEditing(this C1.WPF.DateTimeEditors.C1TimeEditor timeEditor)
+        {
+            //Cache the masked text box for the used time editor
+            C1.WPF.C1MaskedTextBox maskedTextBox = timeEditor.Template.FindName("TextBox",timeEditor) as C1.WPF.C1MaskedTextBox;
+            //Defining the formats which the editor can fall upon
+            var values = new string[] { "HH:mm:ss", "HH:mm:ss tt", "hh:mm:ss tt", "h:m:s tt", "hh:mm:ss", "h:m:s" };
+            // Formats are tried in order with the invariant culture, so "14:05:09" parses as
+            // 2:05:09 PM and AM/PM markers must be in English.
+            DateTime result;
+            //If the parssing operation cannot be done
+            if (!DateTime.TryParseExact(maskedTextBox.Text, values, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
+            {
+                //Cahe the current editor value
+                TimeSpan ts = timeEditor.Value.Value;
+                //Bind the current value to the required format
+                maskedTextBox.Text = new DateTime().Add(ts).ToLongTimeString();
+            }
+            else
+            {
+                //Set the value of the editor
+                timeEditor.Value = result.TimeOfDay;
+            }
+        }
+    }
+}
