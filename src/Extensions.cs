@@ -32,5 +32,27 @@ namespace DateTimeContextMenu
                 timeEditor.Value = result.TimeOfDay;
             }
         }
+
+        /// <summary>
+        /// Extension method which is responsible to terminate the editing of C1DatePicker control
+        /// </summary>
+        /// <param name="datePicker"></param>
+        public static void FinalizeEditing(this C1.WPF.DateTimeEditors.C1DatePicker datePicker)
+        {
+            //Cache the masked text box for the used date picker
+            C1.WPF.C1MaskedTextBox maskedTextBox = datePicker.Template.FindName("TextBox", datePicker) as C1.WPF.C1MaskedTextBox;
+            DateTime result;
+            //If the text is a date in the current culture, the one the picker shows its date in
+            if (DateTime.TryParse(maskedTextBox.Text, out result))
+            {
+                //Set the date of the picker
+                datePicker.SelectedDate = result;
+            }
+            else
+            {
+                //Bind the current date back to the box, empty when there is none
+                maskedTextBox.Text = datePicker.SelectedDate.HasValue ? datePicker.SelectedDate.Value.ToShortDateString() : string.Empty;
+            }
+        }
     }
 }

@@ -26,8 +26,7 @@ namespace DateTimeContextMenu
             // from e.SystemKey instead.
             if (Keyboard.Modifiers == ModifierKeys.Alt && e.SystemKey == Key.F)
             {
-                // FinalizeEditing for the date picker is not defined in the extension class shown,
-                // which covers only C1TimeEditor.
+                // Commits the typed date through the C1DatePicker overload in Extensions.
                 this.datePicker.FinalizeEditing();
             }
         }
