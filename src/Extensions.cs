@@ -21,10 +21,10 @@ namespace DateTimeContextMenu
             //If the parssing operation cannot be done
             if (!DateTime.TryParseExact(maskedTextBox.Text, values, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
             {
-                //Cahe the current editor value
-                TimeSpan ts = timeEditor.Value.Value;
-                //Bind the current value to the required format
-                maskedTextBox.Text = new DateTime().Add(ts).ToLongTimeString();
+                //Cahe the current editor value, which is null while the editor has none
+                TimeSpan? ts = timeEditor.Value;
+                //Bind the current value to the required format, empty when there is none
+                maskedTextBox.Text = ts.HasValue ? new DateTime().Add(ts.Value).ToLongTimeString() : string.Empty;
             }
             else
             {
