@@ -14,12 +14,12 @@ namespace DateTimeContextMenu
             //Cache the masked text box for the used time editor
             C1.WPF.C1MaskedTextBox maskedTextBox = timeEditor.Template.FindName("TextBox",timeEditor) as C1.WPF.C1MaskedTextBox;
             //Defining the formats which the editor can fall upon
-            var values = new string[] { "HH:mm:ss", "HH:mm:ss tt", "hh:mm:ss tt", "h:m:s tt", "hh:mm:ss", "h:m:s" };
+            var formats = new string[] { "HH:mm:ss", "HH:mm:ss tt", "hh:mm:ss tt", "h:m:s tt", "hh:mm:ss", "h:m:s" };
             // Formats are tried in order with the invariant culture, so "14:05:09" parses as
             // 2:05:09 PM and AM/PM markers must be in English.
             DateTime result;
             //If the parssing operation cannot be done
-            if (!DateTime.TryParseExact(maskedTextBox.Text, values, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
+            if (!DateTime.TryParseExact(maskedTextBox.Text, formats, CultureInfo.InvariantCulture, DateTimeStyles.AssumeLocal, out result))
             {
                 //Cahe the current editor value, which is null while the editor has none
                 TimeSpan? ts = timeEditor.Value;
